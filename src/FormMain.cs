@@ -149,6 +149,7 @@ namespace MelnoMex_API_Demo
                 // When the server answered with an error status, its reply body usually says why,
                 // so it is shown after the exception message.
                 var responseError = new StreamReader(webEx.Response.GetResponseStream()).ReadToEnd();
+                webEx.Response.Close();
 
                 MsgShow(ex.Message + "\r\n" + responseError);
             }
@@ -165,6 +166,8 @@ namespace MelnoMex_API_Demo
             msgForm.TextMsg = m;
 
             msgForm.ShowDialog();
+
+            msgForm.Dispose();
         }
     }
 }
