@@ -45,11 +45,11 @@ namespace MelnoMex_API_Demo
                 // downloaded bytes are dropped and nothing is written.
                 var reportXmlContent = _wc.DownloadData(url);
 
-                SaveFileDialog saveFileDialo = new SaveFileDialog();
-                saveFileDialo.Filter = "*.xml|*.xml";
-                if (saveFileDialo.ShowDialog() == DialogResult.OK)
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.Filter = "*.xml|*.xml";
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    File.WriteAllBytes(saveFileDialo.FileName, reportXmlContent);
+                    File.WriteAllBytes(saveFileDialog.FileName, reportXmlContent);
                 }
             }
             catch (Exception ex)
