@@ -107,9 +107,9 @@ namespace MelnoMex_API_Demo
             {
                 var url = UrlFormat("ReportCreate");
 
-                var stringReportXmlInfo = _wc.DownloadString(url);
+                var stringResponse = _wc.DownloadString(url);
 
-                MsgShow(stringReportXmlInfo);
+                MsgShow(stringResponse);
             }
             catch (Exception ex)
             {
